@@ -29,7 +29,7 @@ public class Cheat : MonoBehaviour
     {
         PlayerPrefs.SetInt("HIGHSCORE",0);
         PlayerPrefs.SetFloat("MYGOLD", 0);
-        PlayerPrefs.SetInt("SKIN",0);
+        PlayerPrefs.SetInt("SELECTSKIN",0);
         PlayerPrefs.SetInt("LEVEL",0);
         PlayerPrefs.SetInt("LEVELSAO",0);
     }

@@ -51,10 +51,9 @@ public class LoadLevelUI : MonoBehaviour
         // adding 350 gives level 3 with 50.
         while (_Levelnum >= _Levelmax)
         {
-            // _Levelmax is not recomputed inside the loop, so every level crossed in one call
-            // costs the old level's threshold.
             _Levelnum = _Levelnum - _Levelmax;
             _Level++;
+            _Levelmax = _Level * 100;
         }
         PlayerPrefs.SetInt("LEVEL", _Level);
         PlayerPrefs.SetInt("LEVELNUM", _Levelnum);

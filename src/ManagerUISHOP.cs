@@ -31,9 +31,9 @@ public class ManagerUISHOP : MonoBehaviour
     {
         _selectArmor = PlayerPrefs.GetInt("SELECTMSARMOR");
         _selectWeapon = PlayerPrefs.GetInt("SELECTMSWEAPON");
-        // Armor selection is read but not shown.
         if (_selectArmor > 0)
         {
+            _ArmorGroup.transform.GetChild(_selectArmor -1).GetComponent<ItemARMOR>().SELECTARMOR();
         }
         if (_selectWeapon > 0)
         {

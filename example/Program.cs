@@ -136,7 +136,7 @@ public static class Program
 
     static GameObject Obj(string name = "o") => new GameObject(name);
 
-    static Text Label() => Make<Text>();
+    public static Text Label() => Make<Text>();
 
     /// <summary>A ship prefab with three skin children.</summary>
     static GameObject Model(string name)
@@ -148,7 +148,7 @@ public static class Program
 
     /// <summary>Adds the script to a new object, wires its fields before its Awake, then sets the
     /// object active, as a scene loads it.</summary>
-    static T Make<T>(Action<T> wire = null, params Type[] with) where T : Component
+    public static T Make<T>(Action<T> wire = null, params Type[] with) where T : Component
     {
         var go = new GameObject(typeof(T).Name, with);
         go.SetActive(false);

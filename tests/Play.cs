@@ -1,4 +1,4 @@
-using System;
+global using static Program;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -7,7 +7,8 @@ using UnityEngine.UI;
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Starts each test afresh on the stand-in and builds objects wired as the editor would.
+/// Starts each test afresh on the stand-in and builds objects wired as the editor would, with the
+/// example's Make and Label.
 /// </summary>
 public abstract class Play
 {
@@ -21,19 +22,6 @@ public abstract class Play
         return go;
     }
 
-    /// <summary>Adds the script to a new object with the given components, wires its fields
-    /// before its Awake, then sets the object active.</summary>
-    protected static T Make<T>(Action<T> wire = null, params Type[] with) where T : Component
-    {
-        var go = new GameObject(typeof(T).Name, with);
-        go.SetActive(false);
-        T script = go.AddComponent<T>();
-        wire?.Invoke(script);
-        go.SetActive(true);
-        return script;
-    }
-
-    protected static Text Label() => Make<Text>();
     protected static Image Bar() => Make<Image>();
     protected static void Run(float seconds) => Engine.Run(seconds);
     protected static void Frame() => Engine.Run(Engine.Frame);

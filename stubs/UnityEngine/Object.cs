@@ -30,7 +30,7 @@ namespace UnityEngine
 
         static GameObject Copy(GameObject src, Transform parent, List<GameObject> active)
         {
-            var go = new GameObject(src.name, src.transform is RectTransform ? new[] { typeof(RectTransform) } : new Type[0]);
+            var go = new GameObject(src.name, src.transform is RectTransform ? new[] { typeof(RectTransform) } : Type.EmptyTypes);
             go.activeSelf = false;
             if (src.activeSelf) active.Add(go);
             go.transform.localPosition = src.transform.localPosition;

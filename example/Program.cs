@@ -66,10 +66,7 @@ public static class Program
     static void Loading()
     {
         Console.WriteLine("[LOADDING]");
-        var screen = Make<ManagerLoaddingUI>(l =>
-        {
-            l._lbMAP = Label(); l._lbTongEnemy = Label(); l._lbDamEnemy = Label(); l._lbTongFriend = Label(); l._lbDamFriend = Label();
-        });
+        ManagerLoaddingUI screen = LoadingScreen();
         Engine.Run(Engine.Frame);
         foreach (Text label in new[] { screen._lbMAP, screen._lbTongEnemy, screen._lbDamEnemy, screen._lbTongFriend, screen._lbDamFriend })
             Console.WriteLine("  " + label.text);
@@ -102,24 +99,17 @@ public static class Program
             Transform part = skin.transform.GetChild(i);
             Console.WriteLine($"  {part.gameObject.name}" + (part.childCount > 0 ? $" with {part.childCount} skin(s)" : ""));
         }
-        GameObject won = Obj("YouWin");
-        won.SetActive(false);
-        won.AddComponent<YouWinUI>();
-        won.SetActive(true);
+        // The battle is won: the object holding YouWinUI is enabled.
+        Make<YouWinUI>();
         RunWhileAsked(SceneManager.RequestedScene);
     }
 
     static void Summary()
     {
         Console.WriteLine("[SUMMARY]");
-        var gold = Make<MyGold>(null, typeof(Text));
-        var level = Make<LoadLevelUI>(l => { l._lbLEVEL = Label(); l._lbLEVELnum = Label(); l._lbLEVELimage = Make<Image>(); });
-        var summary = Make<ManagerSummary>(s =>
-        {
-            s._groupyouwin = Obj("win"); s._groupyoulose = Obj("lose");
-            s._lbScore = Label(); s._lbyoukill = Label(); s._lbTotalGold = Label(); s._lbTotalExpe = Label(); s._lbMapselect = Label();
-            s._MyGoldClass = gold; s._MyLevelClass = level;
-        });
+        ManagerSummary summary = SummaryScreen();
+        MyGold gold = summary._MyGoldClass;
+        LoadLevelUI level = summary._MyLevelClass;
         Engine.Run(Engine.Frame);
         Console.WriteLine("  " + (summary._groupyouwin.activeSelf ? "YOU WIN" : "YOU LOSE"));
         foreach (Text label in new[] { summary._lbMapselect, summary._lbScore, summary._lbyoukill, summary._lbTotalGold, summary._lbTotalExpe })
@@ -127,6 +117,27 @@ public static class Program
         Console.WriteLine($"  gold {gold.GetComponent<Text>().text}, level {level._lbLEVEL.text}, experience {level._lbLEVELnum.text}");
         Console.WriteLine($"  LEVELMAP {PlayerPrefs.GetInt("LEVELMAP")}");
     }
+
+    /// <summary>The loading screen with its labels.</summary>
+    public static ManagerLoaddingUI LoadingScreen() => Make<ManagerLoaddingUI>(l =>
+    {
+        l._lbMAP = Label(); l._lbTongEnemy = Label(); l._lbDamEnemy = Label(); l._lbTongFriend = Label(); l._lbDamFriend = Label();
+    });
+
+    /// <summary>The level bar with its two labels and fill.</summary>
+    public static LoadLevelUI LevelBar() => Make<LoadLevelUI>(l =>
+    {
+        l._lbLEVEL = Label(); l._lbLEVELnum = Label(); l._lbLEVELimage = Make<Image>();
+    });
+
+    /// <summary>The summary screen; its gold label and level bar wake, and so start, before it.</summary>
+    public static ManagerSummary SummaryScreen() => Make<ManagerSummary>(s =>
+    {
+        s._groupyouwin = Obj("win"); s._groupyoulose = Obj("lose");
+        s._lbScore = Label(); s._lbyoukill = Label(); s._lbTotalGold = Label(); s._lbTotalExpe = Label(); s._lbMapselect = Label();
+        s._MyGoldClass = Make<MyGold>(null, typeof(Text));
+        s._MyLevelClass = LevelBar();
+    });
 
     /// <summary>Runs the loop until the screen asks another scene.</summary>
     static void RunWhileAsked(string scene)

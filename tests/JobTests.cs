@@ -106,7 +106,7 @@ public class JobTests : Play
     public void LoadingScreenStoresTheBattleAndAsksABattleScene()
     {
         Set("SELECTMAP", 6); Set("SELECTMSWEAPON", 5); Set("LEVELFRIEND", 3); Set("LEVELHPFRIEND", 2); Set("LEVELDAMFRIEND", 4);
-        var l = Loading();
+        var l = LoadingScreen();
         Frame();
         Assert.Equal((30, 3, 3f), (I("WEAPONDAM"), I("WEAPONAMMOR"), F("WEAPONRELOAD")));
         Assert.Equal("7 ENEMY", l._lbTongEnemy.text);
@@ -210,7 +210,7 @@ public class JobTests : Play
     {
         Set("YOUWIN", 1); Set("YOUKILL", 3); Set("FRIENDKILL", 4); Set("ENEMYKILL", 6); Set("SELECTMAP", 5); Set("LEVELMAP", 5);
         Set("MYGOLD", 100f);
-        var s = Summary();
+        var s = SummaryScreen();
         Frame();
         Assert.True(s._groupyouwin.activeSelf && !s._groupyoulose.activeSelf);
         Assert.Equal(new[] { "4/6", "3", "+1130 Gold", "+113 Experience", "MAP : 5" },
@@ -223,7 +223,7 @@ public class JobTests : Play
     [Fact]
     public void LevelBarStartsAtLevelOneAndFillsWithExperience()
     {
-        var l = Level();
+        var l = LevelBar();
         Frame();
         Assert.Equal(1, I("LEVEL"));
         Assert.Equal(("1", "0/100", 0f), (l._lbLEVEL.text, l._lbLEVELnum.text, l._lbLEVELimage.fillAmount));

@@ -8,7 +8,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Starts each test afresh on the stand-in and builds objects wired as the editor would, with the
-/// example's Make and Label.
+/// example's Make, Label and screens.
 /// </summary>
 public abstract class Play
 {
@@ -51,24 +51,6 @@ public abstract class Play
         s.MAYBAY01 = Model("m1", root.transform, false);
         s.MAYBAY02 = Model("m2", root.transform, false);
         s.MAYBAY03 = Model("m3", root.transform, false);
-    });
-
-    protected static ManagerSummary Summary() => Make<ManagerSummary>(s =>
-    {
-        s._groupyouwin = Obj(); s._groupyoulose = Obj();
-        s._lbScore = Label(); s._lbyoukill = Label(); s._lbTotalGold = Label(); s._lbTotalExpe = Label(); s._lbMapselect = Label();
-        s._MyGoldClass = Make<MyGold>(null, typeof(Text));
-        s._MyLevelClass = Level();
-    });
-
-    protected static LoadLevelUI Level() => Make<LoadLevelUI>(l =>
-    {
-        l._lbLEVEL = Label(); l._lbLEVELnum = Label(); l._lbLEVELimage = Bar();
-    });
-
-    protected static ManagerLoaddingUI Loading() => Make<ManagerLoaddingUI>(l =>
-    {
-        l._lbMAP = Label(); l._lbTongFriend = Label(); l._lbDamFriend = Label(); l._lbTongEnemy = Label(); l._lbDamEnemy = Label();
     });
 
     protected static AddGold Reward() => Make<AddGold>(a =>

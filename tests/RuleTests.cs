@@ -20,7 +20,7 @@ public class RuleTests : Play
         foreach (var (map, count, strength) in maps)
         {
             Set("SELECTMAP", map);
-            var l = Loading();
+            var l = LoadingScreen();
             Frame();
             Assert.Equal((count + " ENEMY", strength), (l._lbTongEnemy.text, l._lbDamEnemy.text));
             Assert.Equal(strength, I("FINALDAMENEMY") + " DAM _ " + I("FINALHPENEMY") + " HP");
@@ -33,7 +33,7 @@ public class RuleTests : Play
         foreach (var (weapon, stats) in new[] { (1, (20, 2, 3.5f)), (39, (500, 50, 0.1f)), (0, (15, 2, 3.5f)) })
         {
             Set("SELECTMSWEAPON", weapon);
-            Loading();
+            LoadingScreen();
             Frame();
             Assert.Equal(stats, (I("WEAPONDAM"), I("WEAPONAMMOR"), F("WEAPONRELOAD")));
         }
@@ -49,7 +49,7 @@ public class RuleTests : Play
             {
                 Engine.Restart();
                 Set("SELECTMAP", map);
-                Loading();
+                LoadingScreen();
                 Run(3.1f);
                 if (map < 2) Assert.Equal("MAIN", Asked); else asked.Add(Asked);
             }
@@ -62,13 +62,13 @@ public class RuleTests : Play
     public void LostBattleAndWinOnAnEarlierMapUnlockNothing()
     {
         Set("YOUKILL", 3); Set("FRIENDKILL", 4); Set("SELECTMAP", 5); Set("LEVELMAP", 5);
-        var s = Summary();
+        var s = SummaryScreen();
         Frame();
         Assert.True(s._groupyoulose.activeSelf && !s._groupyouwin.activeSelf);
         Assert.Equal(("+730 Gold", "+73 Experience", 730f, 5), (s._lbTotalGold.text, s._lbTotalExpe.text, F("MYGOLD"), I("LEVELMAP")));
         Engine.Restart();
         Set("YOUWIN", 1); Set("SELECTMAP", 3); Set("LEVELMAP", 5);
-        Summary();
+        SummaryScreen();
         Frame();
         Assert.Equal(5, I("LEVELMAP"));
     }
@@ -76,7 +76,7 @@ public class RuleTests : Play
     [Fact]
     public void ExperienceCrossingSeveralLevelsPaysEachLevelsThreshold()
     {
-        var l = Level();
+        var l = LevelBar();
         Frame();
         l.AddExperience(350);
         Assert.Equal((3, 50, "3", "50/300"), (I("LEVEL"), I("LEVELNUM"), l._lbLEVEL.text, l._lbLEVELnum.text));

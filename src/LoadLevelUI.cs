@@ -14,7 +14,8 @@ public class LoadLevelUI : MonoBehaviour
     public Text _lbLEVELnum;
     public Image _lbLEVELimage;
     
-    void Start()
+    // Awake, so the stored level is read before another script's Start adds experience.
+    void Awake()
     {
         StartLEVEL();
     }

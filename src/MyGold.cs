@@ -8,7 +8,9 @@ public class MyGold : MonoBehaviour
 {
     private float _mygold;
     private Text _uiView;
-    void Start()
+    // Awake, not Start: every Awake in a scene runs before any Start, so the label is ready when
+    // another script's Start calls UpdateGold.
+    void Awake()
     {
         _mygold = PlayerPrefs.GetFloat("MYGOLD");
         _uiView = GetComponent<Text>();

@@ -218,6 +218,15 @@ public class JobTests : Play
         Assert.Equal(1230f, F("MYGOLD"));
         Assert.Equal("1230", s._MyGoldClass.GetComponent<Text>().text);
         Assert.Equal((2, 13, 6), (I("LEVEL"), I("LEVELNUM"), I("LEVELMAP")));
+
+        // Start order is not fixed: the summary may call its gold label and level bar before they start.
+        Engine.Restart();
+        Set("MYGOLD", 5f); Set("LEVEL", 3); Set("LEVELNUM", 250);
+        var gold = Make<MyGold>(null, typeof(Text));
+        var bar = LevelBar();
+        gold.UpdateGold();
+        bar.AddExperience(113);
+        Assert.Equal(("5", 4, 63), (gold.GetComponent<Text>().text, I("LEVEL"), I("LEVELNUM")));
     }
 
     [Fact]

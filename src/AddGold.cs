@@ -121,8 +121,7 @@ public class AddGold : MonoBehaviour
         _OFF.SetActive(true);
         _timesave = Time.time;
         // Next reward is a random int from 50 to 199; the upper bound is exclusive for ints.
-        int rand = Random.Range(50,200);
-        _goldAdd = rand*1.0f;
+        _goldAdd = Random.Range(50,200);
         PlayerPrefs.SetFloat("ADDGOLD", _goldAdd);
         UpdateGoldWillAdd();
         // Elapsed time goes back to zero so the next countdown runs the full wait from this claim.

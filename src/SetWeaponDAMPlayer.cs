@@ -11,7 +11,6 @@ public class SetWeaponDAMPlayer : MonoBehaviour
     void Awake()
     {
         _damageClass = GetComponent<Damage>();
-        int _leveldam = PlayerPrefs.GetInt("WEAPONDAM");
-        _damageClass.Damage = _leveldam;
+        _damageClass.Damage = PlayerPrefs.GetInt("WEAPONDAM");
     }
 }

@@ -3,19 +3,19 @@ using UnityEngine.SceneManagement;
 public class ItemMAP : MonoBehaviour {
 
 	public int _map;
-	private int _selectMap;
+	private int _levelMap;
 
 	public GameObject _ON;
 	public GameObject _OFF;
 	// Use this for initialization
 	void Start () {
-		_selectMap = PlayerPrefs.GetInt ("LEVELMAP");
+		_levelMap = PlayerPrefs.GetInt ("LEVELMAP");
 		LoadItemMap ();
 	}
 	void LoadItemMap()
 	{
 		// A map is open when the highest reached map is at least its number.
-		if (_selectMap >= _map) {
+		if (_levelMap >= _map) {
 			_ON.SetActive (true);
 			_OFF.SetActive (false);
 		} else {

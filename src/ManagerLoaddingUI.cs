@@ -348,7 +348,7 @@ public class ManagerLoaddingUI : MonoBehaviour {
         PlayerPrefs.SetInt("FINALDAMFRIEND", _DamFriend);
     }
 
-    #region Muss
+    #region Weapons
     /// <summary>
     /// Writes damage, ammo and reload time for the selected weapon. Higher weapon numbers tend to
     /// have shorter reload times, from 3.5 down to 0.1.

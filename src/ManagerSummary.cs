@@ -48,8 +48,8 @@ public class ManagerSummary : MonoBehaviour {
         _lbTotalGold.text = "+" + mygoldadd.ToString() + " Gold";
         // Experience uses the same inputs at one tenth of the gold weights. The same example gives
         // 40 + 15 + 8 + 50 = 113 experience.
-        int mymyexpAdd= _stateWin * 40 + _youKill * 5 + _friendKill * 2 + _selectMap * 10;
-        _lbTotalExpe.text = "+" + mymyexpAdd.ToString() + " Experience";
+        int myexpAdd= _stateWin * 40 + _youKill * 5 + _friendKill * 2 + _selectMap * 10;
+        _lbTotalExpe.text = "+" + myexpAdd.ToString() + " Experience";
         
         _lbMapselect.text = "MAP : " + _selectMap.ToString();
         float mygold = PlayerPrefs.GetFloat("MYGOLD");
@@ -58,7 +58,7 @@ public class ManagerSummary : MonoBehaviour {
         // value.
         PlayerPrefs.SetFloat("MYGOLD",mygold);
         _MyGoldClass.UpdateGold();
-        _MyLevelClass.AddExperience(mymyexpAdd);
+        _MyLevelClass.AddExperience(myexpAdd);
         
     }
 

@@ -82,11 +82,7 @@ public static class Program
         var weapon = new GameObject("weapon", typeof(WeaponLauncher), typeof(SetWeaponPlayer), typeof(Damage), typeof(SetWeaponDAMPlayer));
         var enemy = new GameObject("enemy", typeof(DamageManager), typeof(Damage), typeof(SetHpEnemy), typeof(SetDamageEnemy));
         var friend = new GameObject("friend", typeof(DamageManager), typeof(Damage), typeof(SetHPFriend), typeof(SetDamageFriend));
-        var skin = Make<LoadSkinMB01UI>(s =>
-        {
-            s._prefabMB01 = Model("ship1"); s._prefabMB02 = Model("ship2"); s._prefabMB03 = Model("ship3");
-            s._prefabEffectMB01 = Obj("effect1"); s._prefabEffectMB02 = Obj("effect2"); s._prefabEffectMB03 = Obj("effect3");
-        });
+        LoadSkinMB01UI skin = PlayerShip();
         Engine.Run(Engine.Frame);
         Console.WriteLine($"  enemy HP {enemy.GetComponent<DamageManager>().HP}, damage {enemy.GetComponent<Damage>().Damage}");
         Console.WriteLine($"  friend HP {friend.GetComponent<DamageManager>().HP}, damage {friend.GetComponent<Damage>().Damage}");
@@ -124,6 +120,13 @@ public static class Program
         l._lbMAP = Label(); l._lbTongEnemy = Label(); l._lbDamEnemy = Label(); l._lbTongFriend = Label(); l._lbDamFriend = Label();
     });
 
+    /// <summary>The player's ship with its three model and three effect prefabs.</summary>
+    public static LoadSkinMB01UI PlayerShip() => Make<LoadSkinMB01UI>(s =>
+    {
+        s._prefabMB01 = Model("ship1"); s._prefabMB02 = Model("ship2"); s._prefabMB03 = Model("ship3");
+        s._prefabEffectMB01 = Obj("effect1"); s._prefabEffectMB02 = Obj("effect2"); s._prefabEffectMB03 = Obj("effect3");
+    });
+
     /// <summary>The level bar with its two labels and fill.</summary>
     public static LoadLevelUI LevelBar() => Make<LoadLevelUI>(l =>
     {
@@ -149,11 +152,17 @@ public static class Program
 
     public static Text Label() => Make<Text>();
 
-    /// <summary>A ship prefab with three skin children.</summary>
-    static GameObject Model(string name)
+    /// <summary>A ship model with three skin children, active or not, under the parent if one is given.</summary>
+    public static GameObject Model(string name, Transform parent = null, bool skins = true)
     {
         GameObject model = Obj(name);
-        for (int i = 0; i < 3; i++) Obj("skin" + i).transform.parent = model.transform;
+        model.transform.parent = parent;
+        for (int i = 0; i < 3; i++)
+        {
+            GameObject skin = Obj("skin" + i);
+            skin.SetActive(skins);
+            skin.transform.parent = model.transform;
+        }
         return model;
     }
 

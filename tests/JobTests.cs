@@ -163,12 +163,12 @@ public class JobTests : Play
     {
         Set("SELECTMB", 2);
         Set("SELECTSKIN", 1);
-        Transform ship = Ship().transform;
+        Transform ship = PlayerShip().transform;
         Frame();
         Assert.Equal(2, ship.childCount);
-        Assert.Equal("m2(Clone)", ship.GetChild(0).gameObject.name);
+        Assert.Equal("ship2(Clone)", ship.GetChild(0).gameObject.name);
         Assert.Equal(2, ship.GetChild(0).childCount);
-        Assert.Equal("e2(Clone)", ship.GetChild(1).gameObject.name);
+        Assert.Equal("effect2(Clone)", ship.GetChild(1).gameObject.name);
     }
 
     [Fact]

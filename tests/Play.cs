@@ -31,21 +31,6 @@ public abstract class Play
     protected static void Set(string key, int value) => PlayerPrefs.SetInt(key, value);
     protected static void Set(string key, float value) => PlayerPrefs.SetFloat(key, value);
 
-    /// <summary>A ship model with three skin children.</summary>
-    protected static GameObject Model(string name, Transform parent = null, bool skins = true)
-    {
-        GameObject model = Obj(parent);
-        model.name = name;
-        for (int i = 0; i < 3; i++) Obj(model.transform, skins);
-        return model;
-    }
-
-    protected static LoadSkinMB01UI Ship() => Make<LoadSkinMB01UI>(s =>
-    {
-        s._prefabMB01 = Model("m1"); s._prefabMB02 = Model("m2"); s._prefabMB03 = Model("m3");
-        s._prefabEffectMB01 = Model("e1"); s._prefabEffectMB02 = Model("e2"); s._prefabEffectMB03 = Model("e3");
-    });
-
     protected static LoadMBUISELECT SelectScreen(GameObject root) => Make<LoadMBUISELECT>(s =>
     {
         s.MAYBAY01 = Model("m1", root.transform, false);

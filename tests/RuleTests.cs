@@ -123,10 +123,10 @@ public class RuleTests : Play
         Assert.Equal((true, false), (s.MAYBAY01.transform.GetChild(0).gameObject.activeSelf, s.MAYBAY01.transform.GetChild(1).gameObject.activeSelf));
         s.SHOPGAME();
         Assert.Equal("SHOP1", Asked);
-        Transform ship = Ship().transform;
+        Transform ship = PlayerShip().transform;
         Frame();
         Assert.Equal(1, ship.childCount);
-        Assert.Equal(("m1(Clone)", 1), (ship.GetChild(0).gameObject.name, ship.GetChild(0).childCount));
+        Assert.Equal(("ship1(Clone)", 1), (ship.GetChild(0).gameObject.name, ship.GetChild(0).childCount));
     }
 
     [Fact]
